@@ -1,0 +1,9 @@
+/// <summary>
+/// How a layout cell's size is calculated.
+/// </summary>
+public enum GUILayoutCellType
+{
+	FixedSize,
+	Flexible,
+	RelativeFixedSize
+}

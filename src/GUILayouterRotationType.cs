@@ -1,0 +1,9 @@
+/// <summary>
+/// Screen orientations in which a layouter applies.
+/// </summary>
+public enum GUILayouterRotationType
+{
+	Both,
+	Portrait,
+	Landscape
+}

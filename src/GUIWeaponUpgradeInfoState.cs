@@ -1,0 +1,10 @@
+/// <summary>
+/// State of the weapon upgrade info panel.
+/// </summary>
+internal enum GUIWeaponUpgradeInfoState
+{
+	UpgradeIsNotAvailable,
+	UpgradeIsAvailable,
+	UpgradeButtonEnable,
+	MaxLevel
+}

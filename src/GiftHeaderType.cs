@@ -1,0 +1,8 @@
+/// <summary>
+/// Colour of a gift popup header.
+/// </summary>
+public enum GiftHeaderType
+{
+	Blue,
+	Orange
+}

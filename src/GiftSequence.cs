@@ -1,0 +1,8 @@
+/// <summary>
+/// Whether a gift is the opening one or a regular one.
+/// </summary>
+public enum GiftSequence
+{
+	Start,
+	Default
+}

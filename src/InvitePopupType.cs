@@ -1,0 +1,9 @@
+/// <summary>
+/// Kind of invite popup; None means no popup.
+/// </summary>
+public enum InvitePopupType
+{
+	None,
+	Party,
+	Lobby
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// Which step of the main menu is shown.
+/// </summary>
+enum MainMenuState
+{
+	SelectGameMode,
+	SelectTank,
+    UpgradeWeapons
+}

@@ -1,0 +1,13 @@
+/// <summary>
+/// Easing curve used for tweens.
+/// </summary>
+public enum Method
+{
+	Linear,
+	
+	EaseIn,
+	
+	EaseOut,
+	
+	EaseInOut
+}

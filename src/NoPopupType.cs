@@ -1,0 +1,9 @@
+/// <summary>
+/// Which error popup to show.
+/// </summary>
+public enum NoPopupType
+{
+    NoNetwork,
+    NoServerConnect,
+    NoVideo
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// Whether a proposal is open.
+/// </summary>
+public enum ProposalState
+{
+	None,
+	
+	Open
+}

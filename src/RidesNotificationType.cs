@@ -1,0 +1,11 @@
+/// <summary>
+/// Kinds of local notifications.
+/// </summary>
+public enum RidesNotificationType
+{
+    Debug,
+
+    Daily,
+
+    DailyGift
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// Scroll axis; ByZ scrolls along depth.
+/// </summary>
+public enum ScrollDirection
+{
+	Horizontal,
+	Vertical,
+	ByZ
+}

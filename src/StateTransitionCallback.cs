@@ -1,0 +1,4 @@
+/// <summary>
+/// Callback invoked on a state transition.
+/// </summary>
+public delegate void StateTransitionCallback();

@@ -1,0 +1,11 @@
+/// <summary>
+/// Tween repeat style.
+/// </summary>
+public enum Style
+{
+	Once,
+
+	Loop,
+
+	PingPong
+}

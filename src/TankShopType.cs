@@ -1,0 +1,9 @@
+/// <summary>
+/// Shop category of a tank.
+/// </summary>
+public enum TankShopType
+{
+	None,
+	Usual,
+    Premium
+}

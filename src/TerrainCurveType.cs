@@ -1,0 +1,8 @@
+/// <summary>
+/// Identifies tutorial terrain curves.
+/// </summary>
+public enum TerrainCurveType
+{
+    TutorialCurve1,
+    TutorialCurve2
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// Texture loading progress.
+/// </summary>
+public enum TextureState
+{
+	NotLoaded,
+	Loading,
+	Loaded
+}

@@ -1,0 +1,6 @@
+public enum UpperCornerEffectType
+{
+    None,
+    
+    ShieldBarrier
+}

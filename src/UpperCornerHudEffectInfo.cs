@@ -1,0 +1,9 @@
+using System;
+
+[Serializable]
+public struct UpperCornerHudEffectInfo
+{
+    public UpperCornerEffectType upperCornerEffectType;
+
+    public UpperCornerHudEffects upperCornerHudEffects;
+}

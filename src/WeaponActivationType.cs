@@ -1,0 +1,19 @@
+/// <summary>
+/// What triggers weapon activation.
+/// </summary>
+public enum WeaponActivationType
+{
+	Tap,
+	
+	Collision,
+	
+	Timer,
+	
+	Position,
+	
+	Rotation,
+	
+	Velocity,
+	
+	Distance
+}

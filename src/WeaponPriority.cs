@@ -1,0 +1,11 @@
+/// <summary>
+/// Weapon rarity tier.
+/// </summary>
+public enum WeaponPriority
+{
+    None,
+
+    Rare,
+
+    Epic
+}
