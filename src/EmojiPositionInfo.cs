@@ -1,0 +1,9 @@
+using System;
+
+/// <summary>
+/// Declared only: nothing in this tree reads its members.
+/// </summary>
+[Serializable]
+public struct EmojiPositionInfo
+{
+}

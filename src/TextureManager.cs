@@ -1,0 +1,9 @@
+/// <summary>
+/// Declared only: nothing in this tree reads its members.
+/// </summary>
+public class TextureManager
+{
+    public struct TextureInfo
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Declared only: nothing in this tree reads its members.
+/// </summary>
+public class WeaponGeneral : MonoBehaviour
+{
+}

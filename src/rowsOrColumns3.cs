@@ -1,0 +1,6 @@
+/// <summary>
+/// Declared only: nothing in this tree reads its values.
+/// </summary>
+public enum rowsOrColumns3
+{
+}

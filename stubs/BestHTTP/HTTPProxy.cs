@@ -1,0 +1,15 @@
+// Stand-in for the BestHTTP plug-in's HTTPProxy: the proxy's address.
+using System;
+
+namespace BestHTTP
+{
+    public class HTTPProxy
+    {
+        public Uri Address { get; private set; }
+
+        public HTTPProxy(Uri address)
+        {
+            Address = address;
+        }
+    }
+}

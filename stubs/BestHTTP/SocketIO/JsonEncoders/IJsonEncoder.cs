@@ -1,0 +1,12 @@
+// Stand-in for the BestHTTP plug-in's Socket.IO payload encoder interface.
+using System.Collections.Generic;
+
+namespace BestHTTP.SocketIO.JsonEncoders
+{
+    public interface IJsonEncoder
+    {
+        List<object> Decode(string json);
+
+        string Encode(List<object> obj);
+    }
+}

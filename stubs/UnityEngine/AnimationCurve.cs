@@ -1,0 +1,10 @@
+// Stand-in for the Unity engine's AnimationCurve; nothing in this tree reads its members.
+using System;
+
+namespace UnityEngine
+{
+    [Serializable]
+    public class AnimationCurve
+    {
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for the Unity engine's TextAnchor (text alignment).
+namespace UnityEngine
+{
+    public enum TextAnchor
+    {
+        UpperLeft
+    }
+}
