@@ -267,10 +267,14 @@ public class HTTPRequestManager : SingletonMonoBehaviour<HTTPRequestManager>
 
     private void OnEnable()
     {
+        GameManager.OnGameLoaded += GameManager_OnGameLoaded;
+        SocialManager.OnAuthentication += SocialManager_OnAuthentication;
     }
 
     private void OnDisable()
     {
+        GameManager.OnGameLoaded -= GameManager_OnGameLoaded;
+        SocialManager.OnAuthentication -= SocialManager_OnAuthentication;
     }
 
     #endregion MonoBehavoiur
@@ -330,6 +334,7 @@ public class HTTPRequestManager : SingletonMonoBehaviour<HTTPRequestManager>
                     resultCallback(false);
 			}
         });
+        request.OnBeforeRedirection += OnBeforeRedirect;
         request.Send();
     }
 
@@ -371,6 +376,7 @@ public class HTTPRequestManager : SingletonMonoBehaviour<HTTPRequestManager>
         // The stored id is sent in the POST form. AnonymousID is kept as is, not replaced from the
         // response.
         request.AddField("anonymousId", AnonymousID);
+        request.OnBeforeRedirection += OnBeforeRedirect;
         request.Send();
     }
 
@@ -492,6 +498,7 @@ public class HTTPRequestManager : SingletonMonoBehaviour<HTTPRequestManager>
             r.AddField("gameCenterId", gameCenterId);
             // Sends the current access token, which is empty if none is stored.
             r.SetHeader(X_AUTH_TOKEN_KEY, XAuthToken);
+            r.OnBeforeRedirection += OnBeforeRedirect;
             r.Send();
         }
         else
@@ -715,8 +722,9 @@ public class HTTPRequestManager : SingletonMonoBehaviour<HTTPRequestManager>
                 {
                     if (result)
                     {
-                        // Resends the same request object, so its original callback runs again
-                        // with the retried response. The current call still returns false.
+                        // Resends the same request object with the new access token, so its original
+                        // callback runs again with the retried response. The current call still returns false.
+                        request.SetHeader(X_AUTH_TOKEN_KEY, XAuthToken);
                         request.Send();
                     }
                     else

@@ -36,7 +36,7 @@ namespace BestHTTP
             cookies = new CookieContainer();
         }
 
-        internal static HttpClient CreateClient()
+        internal static HttpClient CreateClient(HTTPRequest request)
         {
             SocketsHttpHandler handler = new SocketsHttpHandler();
             handler.AllowAutoRedirect = false;
@@ -53,9 +53,9 @@ namespace BestHTTP
             ICertificateVerifyer verifier = DefaultCertificateVerifyer;
             if (UseAlternateSSLDefaultValue && verifier != null)
             {
-                // The sender is the request being sent, so a redirect to another host is checked as that host.
+                // Checked against the address being sent to, so a redirect to another host is checked as that host.
                 handler.SslOptions.RemoteCertificateValidationCallback = (sender, certificate, chain, errors) =>
-                    verifier.IsValid(((HttpRequestMessage)sender).RequestUri, ToStructures(certificate, chain));
+                    verifier.IsValid(request.CurrentUri, ToStructures(certificate, chain));
             }
             HttpClient client = new HttpClient(handler);
             client.Timeout = System.Threading.Timeout.InfiniteTimeSpan;

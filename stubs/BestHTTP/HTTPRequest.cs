@@ -21,6 +21,8 @@ namespace BestHTTP
 
         public Uri Uri { get; private set; }
 
+        internal Uri CurrentUri { get; private set; }
+
         public HTTPMethods MethodType { get; set; }
 
         public HTTPRequestStates State { get; private set; }
@@ -69,23 +71,23 @@ namespace BestHTTP
             CancellationTokenSource timeout = new CancellationTokenSource(HTTPManager.RequestTimeout);
             try
             {
-                using (HttpClient client = HTTPManager.CreateClient())
+                using (HttpClient client = HTTPManager.CreateClient(this))
                 {
-                    Uri current = Uri;
+                    CurrentUri = Uri;
                     while (true)
                     {
-                        HttpResponseMessage answer = client.SendAsync(CreateMessage(current), timeout.Token).GetAwaiter().GetResult();
+                        HttpResponseMessage answer = client.SendAsync(CreateMessage(CurrentUri), timeout.Token).GetAwaiter().GetResult();
                         response = new HTTPResponse((int)answer.StatusCode, answer.ReasonPhrase, answer.Content.ReadAsStringAsync().GetAwaiter().GetResult());
                         if (response.StatusCode < 300 || response.StatusCode >= 400 || answer.Headers.Location == null)
                         {
                             break;
                         }
-                        Uri redirectUri = new Uri(current, answer.Headers.Location);
+                        Uri redirectUri = new Uri(CurrentUri, answer.Headers.Location);
                         if (!AllowRedirect(response, redirectUri))
                         {
                             break;
                         }
-                        current = redirectUri;
+                        CurrentUri = redirectUri;
                     }
                 }
                 State = HTTPRequestStates.Finished;

@@ -93,16 +93,22 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// Unloads the scene: every component is destroyed, and coroutines, taps and drawings dropped.
+        /// Unloads the scene: every component is disabled and destroyed, and coroutines, taps and drawings dropped.
         /// </summary>
         public static void Reset()
         {
+            List<MonoBehaviour> all;
             lock (sync)
             {
-                foreach (MonoBehaviour component in components)
-                {
-                    component.destroyed = true;
-                }
+                all = new List<MonoBehaviour>(components);
+            }
+            foreach (MonoBehaviour component in all)
+            {
+                Call(component, "OnDisable");
+                component.destroyed = true;
+            }
+            lock (sync)
+            {
                 components.Clear();
                 notStarted.Clear();
                 coroutines.Clear();
