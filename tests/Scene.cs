@@ -39,6 +39,26 @@ internal static class Scene
         }
     }
 
+    /// <summary>
+    /// Runs one frame with a tap on the button with that label, and returns what it wrote to the console.
+    /// </summary>
+    public static string Tap(string label)
+    {
+        var output = new System.IO.StringWriter();
+        var console = Console.Out;
+        Console.SetOut(output);
+        try
+        {
+            Engine.Tap(label);
+            Engine.RunFrame();
+        }
+        finally
+        {
+            Console.SetOut(console);
+        }
+        return output.ToString();
+    }
+
     public static void RunFor(double seconds)
     {
         DateTime end = DateTime.UtcNow.AddSeconds(seconds);

@@ -61,10 +61,10 @@ namespace BestHTTP
         {
             State = HTTPRequestStates.Queued;
             Exception = null;
-            Task.Run(new Action(Process));
+            Task.Run(new Func<Task>(Process));
         }
 
-        private void Process()
+        private async Task Process()
         {
             State = HTTPRequestStates.Processing;
             HTTPResponse response = null;
@@ -76,8 +76,8 @@ namespace BestHTTP
                     CurrentUri = Uri;
                     while (true)
                     {
-                        HttpResponseMessage answer = client.SendAsync(CreateMessage(CurrentUri), timeout.Token).GetAwaiter().GetResult();
-                        response = new HTTPResponse((int)answer.StatusCode, answer.ReasonPhrase, answer.Content.ReadAsStringAsync().GetAwaiter().GetResult());
+                        HttpResponseMessage answer = await client.SendAsync(CreateMessage(CurrentUri), timeout.Token);
+                        response = new HTTPResponse((int)answer.StatusCode, answer.ReasonPhrase, await answer.Content.ReadAsStringAsync());
                         if (response.StatusCode < 300 || response.StatusCode >= 400 || answer.Headers.Location == null)
                         {
                             break;
