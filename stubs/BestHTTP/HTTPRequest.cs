@@ -99,6 +99,7 @@ namespace BestHTTP
                 State = timeout.IsCancellationRequested ? HTTPRequestStates.TimedOut
                     : IsTimeout(e) ? HTTPRequestStates.ConnectionTimedOut : HTTPRequestStates.Error;
             }
+            timeout.Dispose();
             try
             {
                 callback(this, response);
