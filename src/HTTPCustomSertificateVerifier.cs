@@ -22,6 +22,12 @@ using BestHTTP;
 					chain.ChainPolicy.ExtraStore.Add(new X509Certificate2(certs[i].GetDerEncoded()));
 				if (!chain.Build(serverCertificate))
 					return false;
+				// Every DNS name of the certificate is compared, not only the first.
+				var alternativeNames = serverCertificate.Extensions["2.5.29.17"] as X509SubjectAlternativeNameExtension;
+				if (alternativeNames != null)
+					foreach (string name in alternativeNames.EnumerateDnsNames())
+						if (IsHostMatch(name, serverUri.Host))
+							return true;
 				return IsHostMatch(serverCertificate.GetNameInfo(X509NameType.DnsName, false), serverUri.Host);
 			}
 			catch (Exception)

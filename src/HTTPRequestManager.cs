@@ -223,6 +223,11 @@ public class HTTPRequestManager : SingletonMonoBehaviour<HTTPRequestManager>
 
     private bool wasLogin;
 
+    /// <summary>
+    /// Requests answered TOKEN_EXPRIED that wait for new tokens; their callers skip the failure path until the request answers again.
+    /// </summary>
+    private readonly List<HTTPRequest> requestsAwaitingNewTokens = new List<HTTPRequest>();
+
     #region MonoBehavoiur
 
     /// <summary>
@@ -318,14 +323,14 @@ public class HTTPRequestManager : SingletonMonoBehaviour<HTTPRequestManager>
                     if (resultCallback != null)
                         resultCallback(true);
                 }
-                else
+                else if (!requestsAwaitingNewTokens.Contains(req))
                 {
                     if (resultCallback != null)
                         resultCallback(false);
 				}
                 // callback runs after resultCallback, on failure as well as success, as long as a
                 // response exists.
-                if (callback != null)
+                if (callback != null && !requestsAwaitingNewTokens.Contains(req))
                     callback(req, resp);
             }
             else
@@ -367,7 +372,7 @@ public class HTTPRequestManager : SingletonMonoBehaviour<HTTPRequestManager>
                 if (resultCallback != null)
                     resultCallback(true);
             }
-            else
+            else if (!requestsAwaitingNewTokens.Contains(req))
             {
                 if (resultCallback != null)
                     resultCallback(false);
@@ -415,12 +420,12 @@ public class HTTPRequestManager : SingletonMonoBehaviour<HTTPRequestManager>
                 if (resultCallback != null)
                     resultCallback(true);
             }
-            else
+            else if (!requestsAwaitingNewTokens.Contains(req))
             {
                 if (resp != null)
                 {
                     CustomDebug.LogError(resp.DataAsText);
-                    var data = JsonConvert.DeserializeObject<ErrorResponseMessage>(resp.DataAsText);
+                    var data = ParseErrorBody<ErrorResponseMessage>(resp.DataAsText);
                     if (OnResponseError != null)
                         OnResponseError(data);
                 }
@@ -480,12 +485,12 @@ public class HTTPRequestManager : SingletonMonoBehaviour<HTTPRequestManager>
                     if (resultCallback != null)
                         resultCallback(true);
                 }
-                else
+                else if (!requestsAwaitingNewTokens.Contains(req))
                 {
                     if (resp != null)
                     {
                         CustomDebug.LogError(resp.DataAsText);
-                        var data = JsonConvert.DeserializeObject<ErrorResponseMessage>(resp.DataAsText);
+                        var data = ParseErrorBody<ErrorResponseMessage>(resp.DataAsText);
                         if (OnResponseError != null)
                             OnResponseError(data);
                     }
@@ -596,7 +601,7 @@ public class HTTPRequestManager : SingletonMonoBehaviour<HTTPRequestManager>
                         resultCallback(false);
                 }
             }
-            else
+            else if (!requestsAwaitingNewTokens.Contains(req))
             {
                 if (resultCallback != null)
                     resultCallback(false);
@@ -632,10 +637,10 @@ public class HTTPRequestManager : SingletonMonoBehaviour<HTTPRequestManager>
                 CustomDebug.Log("RefreshToken: " + MaskSecret(RefreshToken));
                 GetWebsocketToken();
             }
-            else if (resp != null)
+            else if (resp != null && !requestsAwaitingNewTokens.Contains(req))
             {
                 CustomDebug.LogError(resp.DataAsText);
-                var data = JsonConvert.DeserializeObject<ErrorResponseMessage>(resp.DataAsText);
+                var data = ParseErrorBody<ErrorResponseMessage>(resp.DataAsText);
                 if (OnResponseError != null)
                     OnResponseError(data);
             }
@@ -711,26 +716,35 @@ public class HTTPRequestManager : SingletonMonoBehaviour<HTTPRequestManager>
                 CustomDebug.LogError("Processing the request Timed Out!");
                 break;
         }
+        // A request resent after a token refresh, or handed back after a failed one, waits no more.
+        bool wasAwaitingNewTokens = requestsAwaitingNewTokens.Remove(request);
         // Checked whatever the state. A 401 whose JSON body carries TOKEN_EXPRIED starts a token
-        // refresh instead of a popup; a non-JSON body throws here.
+        // refresh instead of a popup, once a request; any other body is an ordinary error.
         if (response != null && response.StatusCode == 401)
         {
-            var data = JsonConvert.DeserializeObject<ErrorResponseMessage>(response.DataAsText);
-            if (data.code == ErrorMessages.TOKEN_EXPRIED)
+            var data = ParseErrorBody<ErrorResponseMessage>(response.DataAsText);
+            if (data != null && data.code == ErrorMessages.TOKEN_EXPRIED)
             {
+                if (wasAwaitingNewTokens)
+                    return false;
+                // The current call returns false, and the caller skips its failure path while the
+                // request waits.
+                requestsAwaitingNewTokens.Add(request);
                 UpdateTokens(result =>
                 {
                     if (result)
                     {
                         // Resends the same request object with the new access token, so its original
-                        // callback runs again with the retried response. The current call still returns false.
+                        // callback runs with the retried response.
                         request.SetHeader(X_AUTH_TOKEN_KEY, XAuthToken);
                         request.Send();
                     }
                     else
                     {
-                        // A failed refresh logs the user out.
+                        // A failed refresh logs the user out, and the caller gets this answer as its
+                        // failure.
                         SingletonMonoBehaviour<AccountManager>.Instance.LogOutCurrentUser();
+                        request.Callback(request, response);
                     }
                 });
                 isNeedShowPopup = false;
@@ -822,9 +836,9 @@ public class HTTPRequestManager : SingletonMonoBehaviour<HTTPRequestManager>
             if ((SingletonMonoBehaviour<GameManager>.Instance.CurrentGameState == GameState.Game && SingletonMonoBehaviour<LevelManager>.Instance.CurrentLevelType == LevelType.Multiplayer) ||
                 SingletonMonoBehaviour<GameManager>.Instance.CurrentGameState != GameState.Game)
             {
-                // Json.NET returns null for an empty body, which the else branch handles by
-                // showing the raw text. A non-JSON body throws.
-                var responseMessage = JsonConvert.DeserializeObject<RestResponseErrorMessage>(response.DataAsText);
+                // An empty or non-JSON body gives null, which the else branch handles by showing
+                // the raw text.
+                var responseMessage = ParseErrorBody<RestResponseErrorMessage>(response.DataAsText);
                 // Example: a 404 shows "REST CODE: 404".
                 message.ErrorCode = "REST CODE: " + response.StatusCode.ToString();
                 if (responseMessage != null)
@@ -890,6 +904,21 @@ public class HTTPRequestManager : SingletonMonoBehaviour<HTTPRequestManager>
 		// changed, into a GET without its form fields.
 		return true;
 	}
+
+    /// <summary>
+    /// Parses an error body; a body that is not JSON gives null.
+    /// </summary>
+    private static T ParseErrorBody<T>(string text) where T : class
+    {
+        try
+        {
+            return JsonConvert.DeserializeObject<T>(text);
+        }
+        catch (JsonException)
+        {
+            return null;
+        }
+    }
 
     /// <summary>
     /// Скрывает секретное значение для вывода в лог

@@ -68,7 +68,7 @@ public class TestFacebook : MonoBehaviour {
         if (GUI.Button(logPurchaseTest, "Send Purchase = 0.66$")) {
             Dictionary<string, string> dicParams_evpairs = new Dictionary<string, string>();
             dicParams_evpairs.Add("ID", "com.some.id");
-            double dblPurchase = 0.66f;
+            double dblPurchase = 0.66;
             Dictionary<string, string> dicParameters = dicParams_evpairs;
             LLFacebookManager.LogPurchase(dblPurchase, "USD", dicParameters);
         }

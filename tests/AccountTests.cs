@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Security.Cryptography.X509Certificates;
 using BestHTTP;
 using UnityEngine;
@@ -171,24 +172,73 @@ public class AccountTests
         server.AccessTokenLifetime = TimeSpan.FromSeconds(1);
         Scene.RunFor(1.2);
         int joins = 0;
-        manager.FacebookToken = "fb-" + Guid.NewGuid();
-        manager.JoinFacebookAccountRequest((request, response) => joins++);
-        Scene.RunUntil(() => joins > 0);
-        Scene.RunFor(0.3);
+        var errors = new List<string>();
+        Action<ErrorResponseMessage> onError = error => errors.Add(error.code);
+        HTTPRequestManager.OnResponseError += onError;
+        try
+        {
+            manager.FacebookToken = "fb-" + Guid.NewGuid();
+            manager.JoinFacebookAccountRequest((request, response) => joins++);
+            Scene.RunUntil(() => joins > 0);
+            Scene.RunFor(0.3);
+        }
+        finally
+        {
+            HTTPRequestManager.OnResponseError -= onError;
+        }
         Assert.Equal(1, joins);
+        Assert.Empty(errors);
         Assert.NotEqual(expiredToken, manager.XAuthToken);
         Assert.Equal(playerId, manager.OwnerPlayerAccountID);
     }
 
     [Fact]
-    public void AFailedRenewalLogsOut()
+    public void AFailedRenewalLogsOutAndTheRequestFailsOnce()
     {
         RegisterAnonymously();
         server.AccessTokenLifetime = TimeSpan.Zero;
         manager.RefreshToken = "unknown";
-        manager.FacebookToken = "fb-" + Guid.NewGuid();
-        manager.JoinFacebookAccountRequest();
-        Scene.RunUntil(() => manager.XAuthToken == string.Empty && manager.RefreshToken == string.Empty && manager.OwnerPlayerAccountID == string.Empty);
+        var errors = new List<string>();
+        Action<ErrorResponseMessage> onError = error => errors.Add(error.code);
+        HTTPRequestManager.OnResponseError += onError;
+        try
+        {
+            manager.FacebookToken = "fb-" + Guid.NewGuid();
+            manager.JoinFacebookAccountRequest();
+            Scene.RunUntil(() => errors.Contains(ErrorMessages.TOKEN_EXPRIED) && manager.XAuthToken == string.Empty && manager.RefreshToken == string.Empty && manager.OwnerPlayerAccountID == string.Empty);
+            Scene.RunFor(0.3);
+        }
+        finally
+        {
+            HTTPRequestManager.OnResponseError -= onError;
+        }
+        Assert.Single(errors, ErrorMessages.TOKEN_EXPRIED);
+    }
+
+    [Theory]
+    [InlineData(401, "")]
+    [InlineData(401, "<html>Unauthorized</html>")]
+    [InlineData(502, "<html>Bad Gateway</html>")]
+    public void AnErrorAnswerThatIsNotJsonFailsAndShowsItsText(int status, string body)
+    {
+        using (var listener = new RecordingListener((request, text, response) =>
+        {
+            response.StatusCode = status;
+            RecordingListener.Write(response, body);
+        }))
+        {
+            LoadScene(listener.Url);
+            Scene.Add<GameManager>();
+            Scene.Add<SocialManager>();
+            manager.XAuthToken = "stored-token";
+            Engine.RunFrame();
+            manager.LoginOrJoinWithGamecenterRequest(Done);
+            Assert.False(Wait());
+            var popup = (ErrorMessagePopup)GUIManager.ShowPopup(PopupType.ServerError);
+            Assert.True(popup.IsShown);
+            Assert.Equal("REST CODE: " + status, popup.ErrorCode);
+            Assert.Equal(body, popup.ErrorMassage);
+        }
     }
 
     [Fact]

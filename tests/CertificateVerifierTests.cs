@@ -42,12 +42,15 @@ public class CertificateVerifierTests
             {
                 using (var exact = CreateLeaf(root, "api.example.com"))
                 using (var wildcard = CreateLeaf(root, "*.example.com"))
+                using (var twoNames = CreateLeaf(root, "www.example.com", "api.example.com"))
                 {
                     Assert.True(verifier.IsValid(new Uri("https://api.example.com/"), Chain(exact, root)));
                     Assert.False(verifier.IsValid(new Uri("https://other.example.org/"), Chain(exact, root)));
                     Assert.True(verifier.IsValid(new Uri("https://api.example.com/"), Chain(wildcard, root)));
                     Assert.False(verifier.IsValid(new Uri("https://example.com/"), Chain(wildcard, root)));
                     Assert.False(verifier.IsValid(new Uri("https://a.b.example.com/"), Chain(wildcard, root)));
+                    Assert.True(verifier.IsValid(new Uri("https://api.example.com/"), Chain(twoNames, root)));
+                    Assert.False(verifier.IsValid(new Uri("https://other.example.com/"), Chain(twoNames, root)));
                 }
             }
             finally
@@ -68,20 +71,23 @@ public class CertificateVerifierTests
         }
     }
 
-    private static X509Certificate2 CreateLeaf(X509Certificate2 root, string dnsName)
+    private static X509Certificate2 CreateLeaf(X509Certificate2 root, params string[] dnsNames)
     {
         using (var key = RSA.Create(2048))
         {
-            var request = new CertificateRequest("CN=" + dnsName, key, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
-            request.CertificateExtensions.Add(DnsNames(dnsName));
+            var request = new CertificateRequest("CN=" + dnsNames[0], key, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
+            request.CertificateExtensions.Add(DnsNames(dnsNames));
             return request.Create(root, DateTimeOffset.Now.AddHours(-1), DateTimeOffset.Now.AddHours(12), new byte[] { 1, 2, 3, 4 });
         }
     }
 
-    private static System.Security.Cryptography.X509Certificates.X509Extension DnsNames(string dnsName)
+    private static System.Security.Cryptography.X509Certificates.X509Extension DnsNames(params string[] dnsNames)
     {
         var names = new SubjectAlternativeNameBuilder();
-        names.AddDnsName(dnsName);
+        foreach (string dnsName in dnsNames)
+        {
+            names.AddDnsName(dnsName);
+        }
         return names.Build();
     }
 

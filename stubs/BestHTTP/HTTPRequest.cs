@@ -10,7 +10,6 @@ namespace BestHTTP
 {
     public class HTTPRequest
     {
-        private readonly OnRequestFinishedDelegate callback;
         private readonly List<KeyValuePair<string, string>> fields = new List<KeyValuePair<string, string>>();
         private readonly Dictionary<string, string> headers = new Dictionary<string, string>();
 
@@ -20,6 +19,11 @@ namespace BestHTTP
         public event OnBeforeRedirectionDelegate OnBeforeRedirection;
 
         public Uri Uri { get; private set; }
+
+        /// <summary>
+        /// Runs when the request finishes.
+        /// </summary>
+        public OnRequestFinishedDelegate Callback { get; set; }
 
         internal Uri CurrentUri { get; private set; }
 
@@ -33,7 +37,7 @@ namespace BestHTTP
         {
             Uri = uri;
             MethodType = methodType;
-            this.callback = callback;
+            Callback = callback;
         }
 
         public void AddField(string fieldName, string value)
@@ -102,7 +106,7 @@ namespace BestHTTP
             timeout.Dispose();
             try
             {
-                callback(this, response);
+                Callback(this, response);
             }
             catch (Exception e)
             {
