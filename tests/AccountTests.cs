@@ -49,6 +49,25 @@ public class AccountTests
         return manager.OwnerPlayerAccountID;
     }
 
+    /// <summary>
+    /// Runs run and returns the codes that OnResponseError raised meanwhile, recorded as they come.
+    /// </summary>
+    private static List<string> RecordErrors(Action<List<string>> run)
+    {
+        var errors = new List<string>();
+        Action<ErrorResponseMessage> onError = error => errors.Add(error.code);
+        HTTPRequestManager.OnResponseError += onError;
+        try
+        {
+            run(errors);
+        }
+        finally
+        {
+            HTTPRequestManager.OnResponseError -= onError;
+        }
+        return errors;
+    }
+
     [Theory]
     [InlineData(true)]
     [InlineData(false)]
@@ -172,20 +191,13 @@ public class AccountTests
         server.AccessTokenLifetime = TimeSpan.FromSeconds(1);
         Scene.RunFor(1.2);
         int joins = 0;
-        var errors = new List<string>();
-        Action<ErrorResponseMessage> onError = error => errors.Add(error.code);
-        HTTPRequestManager.OnResponseError += onError;
-        try
+        List<string> errors = RecordErrors(recorded =>
         {
             manager.FacebookToken = "fb-" + Guid.NewGuid();
             manager.JoinFacebookAccountRequest((request, response) => joins++);
             Scene.RunUntil(() => joins > 0);
             Scene.RunFor(0.3);
-        }
-        finally
-        {
-            HTTPRequestManager.OnResponseError -= onError;
-        }
+        });
         Assert.Equal(1, joins);
         Assert.Empty(errors);
         Assert.NotEqual(expiredToken, manager.XAuthToken);
@@ -198,20 +210,13 @@ public class AccountTests
         RegisterAnonymously();
         server.AccessTokenLifetime = TimeSpan.Zero;
         manager.RefreshToken = "unknown";
-        var errors = new List<string>();
-        Action<ErrorResponseMessage> onError = error => errors.Add(error.code);
-        HTTPRequestManager.OnResponseError += onError;
-        try
+        List<string> errors = RecordErrors(recorded =>
         {
             manager.FacebookToken = "fb-" + Guid.NewGuid();
             manager.JoinFacebookAccountRequest();
-            Scene.RunUntil(() => errors.Contains(ErrorMessages.TOKEN_EXPRIED) && manager.XAuthToken == string.Empty && manager.RefreshToken == string.Empty && manager.OwnerPlayerAccountID == string.Empty);
+            Scene.RunUntil(() => recorded.Contains(ErrorMessages.TOKEN_EXPRIED) && manager.XAuthToken == string.Empty && manager.RefreshToken == string.Empty && manager.OwnerPlayerAccountID == string.Empty);
             Scene.RunFor(0.3);
-        }
-        finally
-        {
-            HTTPRequestManager.OnResponseError -= onError;
-        }
+        });
         Assert.Single(errors, ErrorMessages.TOKEN_EXPRIED);
     }
 
